@@ -1,0 +1,3 @@
+namespace BrowserAPI;
+
+public readonly record struct GeolocationCoordinates(double Latitude, double Longitude, double Accuracy);
